@@ -26,10 +26,9 @@ namespace SimpleTemplate
         {
             if (ofSelectSourceFiles.ShowDialog() == DialogResult.OK)
             {
-                // A new selection replaces the file list, but templateValues is never cleared, so
-                // placeholders and values entered for earlier files stay listed and are still
-                // applied.
+                // A new selection replaces the file list and the placeholders found in it.
                 sourceFileNames = new List<string>();
+                templateValues = new Dictionary<string, string>();
                 foreach(String name in ofSelectSourceFiles.FileNames)
                     sourceFileNames.Add(name);
 
