@@ -173,21 +173,16 @@ namespace SimpleTemplate
                         && File.Exists(destFileName))
                     continue;
 
+                // The whole file is read and closed first, so that placeholders spanning a line
+                // break are replaced, line endings stay, and the source itself can be the target.
                 StreamReader sr = new StreamReader(originalFileName);
+                string file = sr.ReadToEnd();
+                sr.Close();
+
                 // The false argument truncates an existing target instead of appending to it.
                 StreamWriter sw = new StreamWriter(destFileName, false);
-                while (!sr.EndOfStream)
-                {
-                    // Substitution runs line by line, so a placeholder spanning a line break is
-                    // listed but never replaced. Line endings become Environment.NewLine, and the
-                    // last line always gets a trailing newline.
-                    string sourceZeile = sr.ReadLine();
-                    string destZeile = getReplacedString(sourceZeile);
-
-                    sw.WriteLine(destZeile);
-                }
+                sw.Write(getReplacedString(file));
                 sw.Flush(); sw.Close();
-                sr.Close();
             }
         }
     }
