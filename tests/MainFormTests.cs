@@ -19,9 +19,9 @@ namespace SimpleTemplate.Tests
             Directory.CreateDirectory(this.dir);
         }
 
-        static T Field<T>(MainForm form, string name)
+        T Field<T>(string name)
         {
-            return (T)typeof(MainForm).GetField(name, Private).GetValue(form);
+            return (T)typeof(MainForm).GetField(name, Private).GetValue(this.form);
         }
 
         // Runs a handler and answers the modal dialog it opens (the file dialog or the overwrite
@@ -56,7 +56,7 @@ namespace SimpleTemplate.Tests
                 File.WriteAllText(Path.Combine(this.dir, nameAndContent[i]), nameAndContent[i + 1]);
                 names += String.Format("\"{0}\" ", nameAndContent[i]);
             }
-            OpenFileDialog dialog = Field<OpenFileDialog>(this.form, "ofSelectSourceFiles");
+            OpenFileDialog dialog = Field<OpenFileDialog>("ofSelectSourceFiles");
             dialog.InitialDirectory = this.dir;
             dialog.FileName = names.Trim();
             Click("btnSelectSourceFiles_Click", true);
@@ -64,7 +64,7 @@ namespace SimpleTemplate.Tests
 
         TextBox Box(string key)
         {
-            return Field<Panel>(this.form, "panelValues").Controls.OfType<TextBox>().Single(tb => (string)tb.Tag == key);
+            return Field<Panel>("panelValues").Controls.OfType<TextBox>().Single(tb => (string)tb.Tag == key);
         }
 
         [Fact]
@@ -73,8 +73,8 @@ namespace SimpleTemplate.Tests
             Select("###Name###.txt", "Hi ###Name###, ###Greeting###", "b.txt", "###Other###\n###Greeting###");
 
             Assert.Equal(new[] { "###Name###.txt", "b.txt" },
-                Field<ListBox>(this.form, "lbSelectedSourceFiles").Items.Cast<string>().Select(Path.GetFileName));
-            Panel panel = Field<Panel>(this.form, "panelValues");
+                Field<ListBox>("lbSelectedSourceFiles").Items.Cast<string>().Select(Path.GetFileName));
+            Panel panel = Field<Panel>("panelValues");
             Assert.Equal(new[] { "###Name###", "###Greeting###", "###Other###" },
                 panel.Controls.OfType<Label>().Select(l => l.Text));
             Assert.All(panel.Controls.OfType<TextBox>(), tb => Assert.Equal(tb.Tag, tb.Text));
