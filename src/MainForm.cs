@@ -128,9 +128,9 @@ namespace SimpleTemplate
 
                 // The whole file is read at once so that the regex also sees placeholders that
                 // span a line break.
-                StreamReader sr = new StreamReader(fileName);
-                string file = sr.ReadToEnd();
-                sr.Close();
+                string file;
+                using (StreamReader sr = new StreamReader(fileName))
+                    file = sr.ReadToEnd();
 
                 MatchCollection matchesSourceFiles = matchValues.Matches(file);
                 addMatches(matchesSourceFiles);
@@ -175,14 +175,13 @@ namespace SimpleTemplate
 
                 // The whole file is read and closed first, so that placeholders spanning a line
                 // break are replaced, line endings stay, and the source itself can be the target.
-                StreamReader sr = new StreamReader(originalFileName);
-                string file = sr.ReadToEnd();
-                sr.Close();
+                string file;
+                using (StreamReader sr = new StreamReader(originalFileName))
+                    file = sr.ReadToEnd();
 
                 // The false argument truncates an existing target instead of appending to it.
-                StreamWriter sw = new StreamWriter(destFileName, false);
-                sw.Write(getReplacedString(file));
-                sw.Flush(); sw.Close();
+                using (StreamWriter sw = new StreamWriter(destFileName, false))
+                    sw.Write(getReplacedString(file));
             }
         }
     }
