@@ -64,13 +64,13 @@ namespace SimpleTemplate
                 l.Text = key;
                 // Each key gets a 24 pixel row; the panel's AutoScroll handles lists taller than
                 // the panel.
-                l.Location = new Point(12, counter * (24));
+                l.Location = new Point(12, counter * 24);
 
                 TextBox tb = new TextBox();
                 tb.Name = String.Format("tbValue{0}", counter);
                 tb.Tag = key;
                 tb.Text = templateValues[key];
-                tb.Location = new Point(256, counter * (24));
+                tb.Location = new Point(256, counter * 24);
                 tb.Size = new Size(256, 20);
                 tb.GotFocus += new EventHandler(tb_GotFocus);
                 tb.TextChanged += new EventHandler(tb_TextChanged);
