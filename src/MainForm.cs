@@ -140,7 +140,7 @@ namespace SimpleTemplate
         // Ersetzt eingegebene Werte im übergebenen String durch die möglicherweise durch den Nutzer angepassten TemplateValues.
         private string getReplacedString(string source)
         {
-            string returnString = string.Copy(source);
+            string returnString = source;
 
             foreach (string key in templateValues.Keys)
             {
