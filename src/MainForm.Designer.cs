@@ -92,7 +92,7 @@ namespace SimpleTemplate {
             this.btnGo.TabIndex = 2048;
             this.btnGo.Text = "Go!";
             this.btnGo.UseVisualStyleBackColor = true;
-            this.btnGo.Click += new System.EventHandler(btnGo_Click);
+            this.btnGo.Click += new System.EventHandler(this.btnGo_Click);
             // 
             // label1
             // 
